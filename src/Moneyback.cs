@@ -2973,7 +2973,7 @@ namespace MoneyBack
             int rowIndex = ListDepPersoTemp.Rows.Count;
             r["ID"] = rowIndex;
 
-            r["Person"] = this.ckbDebiteurs.CheckedItems[0];
+            r["Person"] = ListPersons.Find((string)this.ckbDebiteurs.CheckedItems[0]).Id;
             r["Amount"] = 0;
             dgvDepPerso.Rows[rowIndex].Cells["ID"].Value = ListDepPersoTemp.Rows.Count;
             dgvDepPerso.Rows[rowIndex].Cells["Person"].Value = this.ckbDebiteurs.CheckedItems[0];
