@@ -3059,6 +3059,8 @@ namespace MoneyBack
                             dgvPerson.Rows.RemoveAt(e.RowIndex);
                             MessageBox.Show(Localize.GetTranslation("Name already in use"),
                                 Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // The edited row is gone, so nothing is left to check or correct.
+                            return;
                         }
                     }
 

@@ -84,13 +84,13 @@ namespace MoneyBack
                     if (DGVR.Index != e.RowIndex && (string)DGVR.Cells["Name"].Value == Name
                         && (string)DGVR.Cells["Surname"].Value == SurName)
                     {
-                        // The edited row is removed, not the older one; because the loop keeps
-                        // running over the changed row collection, a later comparison can use the
-                        // index of a different row.
+                        // The edited row is removed, not the older one; the loop stops there,
+                        // since the row collection has changed.
                         dgvPerson.Rows.RemoveAt(e.RowIndex);
                         MessageBox.Show(Localize.GetTranslation("Name already in use"),
                             Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK,
                             MessageBoxIcon.Hand);
+                        break;
                     }
                 }
             }

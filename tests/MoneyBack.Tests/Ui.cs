@@ -28,7 +28,9 @@ namespace MoneyBack.Tests
 
         public static Moneyback NewProgram()
         {
-            return new Moneyback(NewFolder());
+            Moneyback app = new Moneyback(NewFolder());
+            app.Show();
+            return app;
         }
 
         public static T Get<T>(object o, string name)
@@ -79,7 +81,7 @@ namespace MoneyBack.Tests
                     messages.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
                 if (queue.Count == 0)
                 {
-                    failure = "unanswered window " + form.Text;
+                    failure = "unanswered window " + form.Text + " after " + string.Join(" | ", messages);
                     form.DialogResult = DialogResult.Cancel;
                     return;
                 }
@@ -116,6 +118,79 @@ namespace MoneyBack.Tests
                 ((ComboBox)type.GetField("fileNameComboBox", All).GetValue(dialog)).Text = path;
                 ((Button)type.GetField("openSaveButton", All).GetValue(dialog)).PerformClick();
             };
+        }
+    }
+}
+
+namespace MoneyBack.Tests
+{
+    /// <summary>
+    /// Books made through the program's own windows and handlers, as a user makes them.
+    /// </summary>
+    static class Book
+    {
+        public const string Alice = "Alice Martin", Bruno = "Bruno Durand", Chloe = "Chloe Petit";
+
+        /// <summary>"Vacances", with Alice, Bruno and Chloe, made through the NewBook window.</summary>
+        public static Moneyback Three()
+        {
+            Moneyback app = Ui.NewProgram();
+            Ui.Run(() => Ui.Call(app, "nouveauCahierToolStripMenuItem_Click"), form => Fill(form, "Vacances", Alice, Bruno, Chloe));
+            return app;
+        }
+
+        public static void Fill(System.Windows.Forms.Form form, string name, params string[] persons)
+        {
+            Ui.Get<System.Windows.Forms.TextBox>(form, "tbxNameNewBook").Text = name;
+            System.Windows.Forms.DataGridView grid = Ui.Get<System.Windows.Forms.DataGridView>(form, "dgvPerson");
+            foreach (string p in persons)
+                grid.Rows.Add(null, p.Split(' ')[0], p.Split(' ')[1]);
+            Ui.Get<System.Windows.Forms.Button>(form, "btnValidAdding").PerformClick();
+        }
+
+        /// <summary>
+        /// Fills the Add page and clicks its button; a personal part goes to the first checked
+        /// beneficiary, as the grid's new row gives it. Returns the message boxes' texts.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Expense(Moneyback app, string label, string amount,
+            string payer, string[] beneficiaries, string personal = null)
+        {
+            Ui.Get<System.Windows.Forms.TextBox>(app, "tbxLibl").Text = label;
+            Ui.Get<System.Windows.Forms.TextBox>(app, "tbxAmount").Text = amount;
+            System.Windows.Forms.CheckedListBox payers = Ui.Get<System.Windows.Forms.CheckedListBox>(app, "ckbPayeur");
+            if (payer != null)
+                payers.SetItemChecked(payers.Items.IndexOf(payer), true);
+            System.Windows.Forms.CheckedListBox debtors = Ui.Get<System.Windows.Forms.CheckedListBox>(app, "ckbDebiteurs");
+            foreach (string b in beneficiaries)
+                debtors.SetItemChecked(debtors.Items.IndexOf(b), true);
+            if (personal != null)
+                Personal(app, personal);
+            return Ui.Run(() => Ui.Call(app, "btnAddDep_Click"), Ui.Press(System.Windows.Forms.DialogResult.OK));
+        }
+
+        /// <summary>
+        /// Types an amount in a new row of the personal parts' grid, with the events in the order
+        /// that Windows raises them: the row is added, then its amount cell is edited.
+        /// </summary>
+        public static void Personal(Moneyback app, string amount)
+        {
+            System.Windows.Forms.DataGridView grid = Ui.Get<System.Windows.Forms.DataGridView>(app, "dgvDepPerso");
+            grid.CurrentCell = null;
+            int row = grid.Rows.Add();
+            grid.CurrentCell = null;
+            Ui.Call(app, "dgvDepPerso_UserAddedRow", grid, new System.Windows.Forms.DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
+            grid.Rows[row].Cells["Amount"].Value = amount;
+            Ui.Call(app, "dgvDepPerso_CellEndEdit", grid, new System.Windows.Forms.DataGridViewCellEventArgs(2, row));
+        }
+
+        /// <summary>Three expenses: Alice pays 90 for all with 30 of her own, Bruno 60 for all, Chloe 30 for Alice and Bruno.</summary>
+        public static Moneyback ThreeWithExpenses()
+        {
+            Moneyback app = Three();
+            Expense(app, "Restaurant", "90", Alice, new[] { Alice, Bruno, Chloe }, "30");
+            Expense(app, "Essence", "60", Bruno, new[] { Alice, Bruno, Chloe });
+            Expense(app, "Musée", "30", Chloe, new[] { Alice, Bruno });
+            return app;
         }
     }
 }
