@@ -452,9 +452,11 @@ namespace MoneyBack
                     //Find line to delete
                     foreach (Person p in lstDel)
                     {
-                        for (int l = 0; l < ListDebits.Rows.Count; l++)
+                        // tableTempo is read and trimmed from its last row down, so that each
+                        // removal leaves the indexes still to check in place.
+                        for (int l = tableTempo.Rows.Count - 1; l >= 0; l--)
                         {
-                            if (ListDebits.Rows[l][p.Id].ToString().Length != 0)
+                            if (tableTempo.Rows[l][p.Id].ToString().Length != 0)
                             {
                                 tableTempo.Rows.RemoveAt(l);
                             }

@@ -13,6 +13,7 @@ namespace MoneyBack.Tests
 {
     static class Ui
     {
+        static int depth;
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>A folder holding a copy of the program's language files.</summary>
@@ -49,8 +50,16 @@ namespace MoneyBack.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
+        }
+
+        /// <summary>Clicks a button cell of one of the window's grids.</summary>
+        public static void Click(object o, string grid, int column, int row)
+        {
+            DataGridView view = Get<DataGridView>(o, grid);
+            view.CurrentCell = view.Rows[row].Cells[column];
+            Call(o, grid + "_CellContentClick", view, new DataGridViewCellEventArgs(column, row));
         }
 
         /// <summary>
@@ -64,10 +73,14 @@ namespace MoneyBack.Tests
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             HashSet<Form> seen = new HashSet<Form>();
             string failure = null;
+            int level = ++depth;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                // Only the innermost run answers, so an answer may itself open windows.
+                if (level != depth)
+                    return;
                 Form form = null;
                 foreach (Form open in Application.OpenForms)
                 {
@@ -94,6 +107,7 @@ namespace MoneyBack.Tests
             }
             finally
             {
+                depth--;
                 timer.Stop();
                 timer.Dispose();
             }
