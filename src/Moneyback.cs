@@ -363,6 +363,13 @@ namespace MoneyBack
         {
             dgvPerson.EndEdit(DataGridViewDataErrorContexts.Commit);
 
+            // The new name is read first: RefreshDatas, called below when participants change,
+            // writes the book's name back into the box.
+            if (this.BookName != tbxBookName.Text)
+            {
+                this.BookName = tbxBookName.Text;
+            }
+
             //liste de personnes qui doivent être 'supprimées'
             ListeParticipants lstDel = new ListeParticipants();
             ListeParticipants lstAdd = new ListeParticipants();
@@ -523,11 +530,6 @@ namespace MoneyBack
 
             // The grid's list becomes the book's list even when the deletion was refused.
             ListPersons = lstAdd;
-
-            if (this.BookName != tbxBookName.Text)
-            {
-                this.BookName = tbxBookName.Text;
-            }
 
             //Mises à jour des dgvs
             RefreshDatas();

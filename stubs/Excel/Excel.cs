@@ -54,7 +54,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             Workbook workbook = new Workbook();
             workbook.Worksheets.Add(null, null, 1, XlSheetType.xlWorksheet);
-            Add(workbook);
+            base.Add(workbook);
             return workbook;
         }
     }

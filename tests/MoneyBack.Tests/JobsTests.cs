@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -137,6 +139,190 @@ namespace MoneyBack.Tests
             Assert.Contains("Total Dépenses : 85€", perPerson);
             Assert.Contains("Balance : -10 €", perPerson);
             Assert.Contains("Total Dépenses : 180 €", overall);
+        }
+    
+        [Fact]
+        public void ManageBook_RenamesItAndAddsRenamesAndRemovesParticipants()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            DataGridView persons = Ui.Get<DataGridView>(app, "dgvPerson");
+            Ui.Get<TextBox>(app, "tbxBookName").Text = "Voyage";
+            persons.Rows[0].Cells["Name"].Value = "Alicia";
+            persons.Rows.RemoveAt(1);
+            int added = persons.Rows.Add(null, "David", "Leroy");
+            Ui.Call(app, "dgvPerson_CellEndEdit", persons, new DataGridViewCellEventArgs(1, added));
+            var messages = Ui.Run(() => Ui.Call(app, "btnModifyName_Click"), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
+            Assert.Equal(new[] { "Les dépenses dont ont profité les participants supprimés seront effacées. Continuer ?",
+                "Les modifications du cahier ont été prises en compte." }, messages);
+            Assert.Equal("Voyage", app.BookName);
+            Assert.Equal(new[] { "Alicia Martin", "Chloe Petit", "David Leroy" },
+                app.ListPersons.ConvertAll(p => p.GetCompleteName()).ToArray());
+            Assert.Equal("3", app.ListPersons[2].Id);
+            // Bruno benefited from every expense, so none is left, and his column is gone.
+            Assert.Equal(0, app.ListDebits.Rows.Count);
+            Assert.False(app.ListDebits.Columns.Contains("1"));
+            Assert.True(app.ListDebits.Columns.Contains("3"));
+            Assert.Contains("Alicia Martin", Ui.Get<CheckedListBox>(app, "ckbPayeur").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void SaveAndLoad_FromTheMenuGivesBackTheSameBook()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            Ui.Call(app, "sauvegarderCahierToolStripMenuItem_Click");
+            Assert.False(app.NotSavedYet);
+            string file = System.IO.Path.Combine(app.Path, "Vacances.mnb");
+            Moneyback loaded = new Moneyback(app.Path);
+            loaded.Show();
+            Ui.Run(() => Ui.Call(loaded, "chargerCahierToolStripMenuItem_Click"), Ui.File(file));
+            Assert.Equal("Vacances", loaded.BookName);
+            Assert.Equal(app.ListPersons.ConvertAll(p => p.Id + p.GetCompleteName()), loaded.ListPersons.ConvertAll(p => p.Id + p.GetCompleteName()));
+            Assert.Equal(3, loaded.ListDebits.Rows.Count);
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(app.ListDebits.Rows[i].ItemArray, loaded.ListDebits.Rows[i].ItemArray);
+            Assert.Equal(Ui.Get<RichTextBox>(app, "rtbPerso").Text, Ui.Get<RichTextBox>(loaded, "rtbPerso").Text);
+            Assert.Equal(Ui.Get<RichTextBox>(app, "rtbRemb").Text, Ui.Get<RichTextBox>(loaded, "rtbRemb").Text);
+        }
+
+        [Fact]
+        public void ExportToPicture_ShowsTheThreeGraphs()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            Ui.Call(app, "graphsToolStripMenuItem_Click");
+            Form window = Application.OpenForms.Cast<Form>().Last(f => f is Graphs);
+            Assert.Equal("Graphes des dettes", window.Text);
+            var graphs = new[] { "gViewerDebts", "gViewerUnop", "gViewerOp" }
+                .Select(n => Ui.Get<Microsoft.Glee.GraphViewerGDI.GViewer>(window, n).Graph).ToArray();
+            Assert.Equal(new[] { Book.Alice, Book.Bruno, Book.Chloe }, graphs[0].Nodes.Select(n => n.Id));
+            Assert.Contains(graphs[0].Edges, e => e.Source.Id == Book.Bruno && e.Target.Id == Book.Alice && e.Label == "20€ pour Restaurant");
+            Assert.Contains(graphs[0].Edges, e => e.Source.Id == Book.Alice && e.Target.Id == Book.Chloe && e.Label == "15€ pour Musée");
+            Assert.Equal(6, graphs[0].Edges.Count);
+            // Opposite debts are netted before the optimisation: Alice and Bruno owe each other 20.
+            Assert.Equal(new[] { "Bruno Durand 0 € Alice Martin", "Chloe Petit 5 € Alice Martin", "Chloe Petit 5 € Bruno Durand" },
+                graphs[1].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id).OrderBy(t => t));
+            Assert.Equal(new[] { "Chloe Petit 10 € Bruno Durand", "Bruno Durand 5 € Alice Martin" },
+                graphs[2].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id));
+            window.Close();
+        }
+
+        [Fact]
+        public void ExportToExcel_WritesTheBalanceAndTheDetails()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            string file = System.IO.Path.Combine(app.Path, "export.xlsx");
+            var messages = Ui.Run(() => Ui.Call(app, "excelToolStripMenuItem_Click"), Ui.File(file), Ui.Press(DialogResult.OK));
+            Assert.Equal(new[] { "Export en fichier excel terminé" }, messages);
+            var doc = System.Xml.Linq.XDocument.Load(file);
+            System.Xml.Linq.XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            var sheets = doc.Root.Elements(ss + "Worksheet").ToList();
+            Assert.Equal(new[] { "Bilan", "Details" }, sheets.Select(w => (string)w.Attribute(ss + "Name")));
+            System.Func<int, int, string[]> row = (sheet, index) => sheets[sheet].Descendants(ss + "Row")
+                .Single(r => (string)r.Attribute(ss + "Index") == index.ToString()).Elements(ss + "Cell").Select(c => c.Value).ToArray();
+            Assert.Equal(new[] { "Alice", "Martin", "85 €", "30 €", "90 €", "5 €" }, row(0, 3));
+            Assert.Equal(new[] { "Chloe", "Petit", "40 €", "0 €", "30 €", "-10 €" }, row(0, 5));
+            Assert.Equal(new[] { "Chloe Petit", "Bruno Durand", "10 €" }, row(0, 9));
+            Assert.Equal(new[] { "Restaurant", "13/12/2026", "90 €", "Alice Martin", "Alice Martin", "30 €" }, row(1, 3));
+            Assert.Equal(new[] { "Bruno Durand", "0 €" }, row(1, 4));
+        }
+
+        [Fact]
+        public void Calculator_StartsTheCalculatorOfSystemroot()
+        {
+            Moneyback app = Ui.NewProgram();
+            string root = Ui.NewFolder();
+            string system32 = System.IO.Path.Combine(root, "System32");
+            System.IO.Directory.CreateDirectory(system32);
+            string marker = System.IO.Path.Combine(root, "ran");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(system32, "calc.exe"), "#!/bin/sh\ntouch '" + marker + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + System.IO.Path.Combine(system32, "calc.exe")).WaitForExit();
+            System.Environment.SetEnvironmentVariable("systemroot", root);
+            Ui.Call(app, "calculetteToolStripMenuItem_Click");
+            for (int i = 0; i < 50 && !System.IO.File.Exists(marker); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(System.IO.File.Exists(marker));
+        }
+
+        [Fact]
+        public void About_ShowsItsTextsAndCloses()
+        {
+            Moneyback app = Ui.NewProgram();
+            string[] texts = null;
+            Ui.Run(() => Ui.Call(app, "aProposToolStripMenuItem_Click"), form =>
+            {
+                texts = new[] { form.Text, Ui.Get<Label>(form, "lblName").Text, Ui.Get<Label>(form, "lblDescription").Text };
+                Ui.Get<Button>(form, "btnClose").PerformClick();
+            });
+            Assert.Equal("A propos", texts[0]);
+            Assert.Equal("MoneyBack", texts[1]);
+            Assert.StartsWith("Partage les dépenses d'un groupe", texts[2]);
+        }
+
+        [Fact]
+        public void Language_EnglishThenSpanishRelabelsTheWindow()
+        {
+            Moneyback app = Book.Three();
+            Ui.Call(app, "anglaisToolStripMenuItem_Click");
+            Assert.Equal("File", Ui.Get<ToolStripMenuItem>(app, "menuToolStripMenuItem").Text);
+            Assert.Equal("Add the expense", Ui.Get<Control>(app, "btnAddDep").Text);
+            Assert.True(Ui.Get<ToolStripMenuItem>(app, "anglaisToolStripMenuItem").Checked);
+            Assert.False(Ui.Get<ToolStripMenuItem>(app, "françaisToolStripMenuItem").Checked);
+            Ui.Call(app, "espagnolToolStripMenuItem_Click");
+            Assert.Equal("Balance", Ui.Get<Control>(app, "Recapit").Text);
+            Assert.Equal("Añadir el gasto", Ui.Get<Control>(app, "btnAddDep").Text);
+            Ui.Call(app, "italienToolStripMenuItem_Click");
+            Assert.Equal("Aggiungi la spesa", Ui.Get<Control>(app, "btnAddDep").Text);
+        }
+
+        [Fact]
+        public void Translator_SavesAnEditedLanguageFileAndRefusesABrokenOne()
+        {
+            Moneyback app = Ui.NewProgram();
+            string broken = System.IO.Path.Combine(app.Path, "broken.xml");
+            System.IO.File.WriteAllText(broken, "<Language><Culture>xx-nope</Culture></Language>");
+            string culture = null;
+            List<string> saved = null, refused = null;
+            Ui.Run(() => Ui.Call(app, "traducteurToolStripMenuItem_Click"), form =>
+            {
+                Ui.Run(() => Ui.Get<Button>(form, "btnLoad").PerformClick(), Ui.File(System.IO.Path.Combine(app.Path, "en-US.xml")));
+                culture = Ui.Get<TextBox>(form, "tbxCulture").Text;
+                DataGridViewRow file = Ui.Get<DataGridView>(form, "dgvTerms").Rows.Cast<DataGridViewRow>()
+                    .First(r => (string)r.Cells["TradText"].Value == "File");
+                file.Cells["TradText"].Value = "Folder";
+                saved = Ui.Run(() => Ui.Get<Button>(form, "btnSave").PerformClick(), Ui.Press(DialogResult.OK));
+                refused = Ui.Run(() => Ui.Get<Button>(form, "btnLoad").PerformClick(), Ui.File(broken), Ui.Press(DialogResult.OK));
+                form.Close();
+            });
+            Assert.Equal("en-US", culture);
+            Assert.Equal(new[] { "Le fichier de langue a été enregistré." }, saved);
+            Assert.Equal(new[] { "A problem occured during importation of the traduction. English language will be loaded." }, refused);
+            Assert.Equal("Fichier", Ui.Get<ToolStripMenuItem>(app, "menuToolStripMenuItem").Text);
+            Ui.Call(app, "anglaisToolStripMenuItem_Click");
+            Assert.Equal("Folder", Ui.Get<ToolStripMenuItem>(app, "menuToolStripMenuItem").Text);
+            Assert.Equal("Calculator", Ui.Get<ToolStripMenuItem>(app, "calculetteToolStripMenuItem").Text);
+        }
+
+        [Fact]
+        public void QuitAndClose_AskToSaveUnsavedChanges()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            var messages = Ui.Run(() => app.Close(), Ui.Press(DialogResult.Cancel));
+            Assert.Equal(new[] { "Le cahier n'est pas enregistré. Voulez-vous l'enregistrer avant de quitter ?" }, messages);
+            Assert.True(app.Visible);
+            Ui.Run(() => Ui.Call(app, "quitterToolStripMenuItem_Click"), Ui.Press(DialogResult.Yes));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(app.Path, "Vacances.mnb")));
+            Assert.False(app.Visible);
+        }
+
+        [Fact]
+        public void HomeAndBack_HideAndShowTheBook()
+        {
+            Moneyback app = Book.Three();
+            Control book = Ui.Get<Control>(app, "MenuLeft");
+            Ui.Call(app, "gradientNavigationButton1_Click");
+            Assert.False(book.Visible);
+            Assert.True(Ui.Get<Control>(app, "btnBackToMyBook").Visible);
+            Ui.Call(app, "btnBackToMyBook_Click");
+            Assert.True(book.Visible);
         }
     }
 }
