@@ -291,7 +291,7 @@ namespace MoneyBack
 
             // A path can have no more arcs than there are nodes in the list; this bounds the
             // recursion depth.
-            if (CycleCourant.ListOfLinks.Count < ListOfLinks.GetNodes().Count)
+            if (CycleCourant.ListOfLinks.Count <= ListOfLinks.GetNodes().Count)
             {
                 ListLinks ListSuiv = LienAEtudier.Next(ListOfLinks);
 
