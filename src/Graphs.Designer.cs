@@ -95,7 +95,7 @@ namespace MoneyBack
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
-            this.ClientSize = new System.Drawing.Size(1200, 480);
+            this.ClientSize = new System.Drawing.Size(960, 420);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "Graphs";
             this.Text = "Graphes";

@@ -58,7 +58,7 @@ namespace Ascend.Windows.Forms
     {
         private readonly Label caption = new Label();
         private readonly NavigationPanePageCollection pages;
-        private readonly System.Collections.Generic.List<Button> buttons = new System.Collections.Generic.List<Button>();
+        private readonly System.Collections.Generic.List<Label> buttons = new System.Collections.Generic.List<Label>();
         private NavigationPanePage selected;
 
         public bool AllowOptions { get; set; }
@@ -112,10 +112,13 @@ namespace Ascend.Windows.Forms
 
         internal void PageAdded(NavigationPanePage page)
         {
-            Button button = new Button();
+            // A label draws its text whatever the button height; it takes the click of a button.
+            Label button = new Label();
             button.Text = page.Text;
             button.Image = page.Image;
             button.ImageAlign = ContentAlignment.MiddleLeft;
+            button.TextAlign = ContentAlignment.MiddleCenter;
+            button.BorderStyle = BorderStyle.FixedSingle;
             button.Enabled = page.Enabled;
             button.Click += delegate { SelectNavigationPage(page); };
             page.TextChanged += delegate { button.Text = page.Text; UpdateCaption(); };
