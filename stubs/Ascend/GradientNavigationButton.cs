@@ -8,7 +8,7 @@ namespace Ascend.Windows.Forms
 {
     public enum RenderMode
     {
-        Custom, Office2007, XPBlue, XPOrange
+        XPOrange
     }
 
     public class GradientNavigationButton : Button

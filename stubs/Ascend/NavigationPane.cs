@@ -95,11 +95,6 @@ namespace Ascend.Windows.Forms
             get { return pages; }
         }
 
-        public NavigationPanePage SelectedNavigationPage
-        {
-            get { return selected; }
-        }
-
         public NavigationPane()
         {
             pages = new NavigationPanePageCollection(this);

@@ -9,21 +9,17 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlWBATemplate
     {
-        xlWBATChart = -4109,
         xlWBATWorksheet = -4167
     }
 
     public enum XlSheetType
     {
-        xlChart = -4109,
         xlWorksheet = -4167
     }
 
     public enum XlSaveAsAccessMode
     {
-        xlNoChange = 1,
-        xlShared = 2,
-        xlExclusive = 3
+        xlShared = 2
     }
 
     public class Application
@@ -62,11 +58,6 @@ namespace Microsoft.Office.Interop.Excel
     public class Sheets
     {
         private readonly List<Worksheet> sheets = new List<Worksheet>();
-
-        public int Count
-        {
-            get { return sheets.Count; }
-        }
 
         /// <summary>
         /// The sheet at this position, counted from 1.

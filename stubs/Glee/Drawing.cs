@@ -8,7 +8,6 @@ namespace Microsoft.Glee.Drawing
     {
         public static readonly Color SkyBlue = new Color(System.Drawing.Color.SkyBlue);
         public static readonly Color Green = new Color(System.Drawing.Color.Green);
-        public static readonly Color Black = new Color(System.Drawing.Color.Black);
 
         public System.Drawing.Color Value { get; private set; }
 
@@ -59,7 +58,6 @@ namespace Microsoft.Glee.Drawing
             Label = label;
             Target = target;
             EdgeAttr = new EdgeAttr();
-            EdgeAttr.Fontcolor = Color.Black;
         }
     }
 

@@ -102,7 +102,7 @@ namespace Microsoft.Glee.GraphViewerGDI
                         pen.CustomEndCap = new AdjustableArrowCap(5, 6);
                         g.DrawLine(pen, Shorten(from, to, 28), end);
                     }
-                    using (Brush brush = new SolidBrush(edge.EdgeAttr.Fontcolor.Value))
+                    using (Brush brush = new SolidBrush(edge.EdgeAttr.Fontcolor == null ? System.Drawing.Color.Black : edge.EdgeAttr.Fontcolor.Value))
                     {
                         g.DrawString(edge.Label, font, brush, (from.X + to.X) / 2 + normal.X * 6, (from.Y + to.Y) / 2 + normal.Y * 6);
                     }
