@@ -172,8 +172,7 @@ namespace MoneyBack.Tests
             Ui.Call(app, "sauvegarderCahierToolStripMenuItem_Click");
             Assert.False(app.NotSavedYet);
             string file = System.IO.Path.Combine(app.Path, "Vacances.mnb");
-            Moneyback loaded = new Moneyback(app.Path);
-            loaded.Show();
+            Moneyback loaded = Ui.NewProgram(app.Path);
             Ui.Run(() => Ui.Call(loaded, "chargerCahierToolStripMenuItem_Click"), Ui.File(file));
             Assert.Equal("Vacances", loaded.BookName);
             Assert.Equal(app.ListPersons.ConvertAll(p => p.Id + p.GetCompleteName()), loaded.ListPersons.ConvertAll(p => p.Id + p.GetCompleteName()));

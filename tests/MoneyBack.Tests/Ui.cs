@@ -27,9 +27,10 @@ namespace MoneyBack.Tests
             return folder;
         }
 
-        public static Moneyback NewProgram()
+        /// <summary>A shown program window on the folder, or on a new one.</summary>
+        public static Moneyback NewProgram(string folder = null)
         {
-            Moneyback app = new Moneyback(NewFolder());
+            Moneyback app = new Moneyback(folder ?? NewFolder());
             app.Show();
             return app;
         }
