@@ -1144,9 +1144,8 @@ namespace MoneyBack
 
 
                 DataRow r = ListDebits.NewRow();
-                // The new ID is the current row count. This stays unique only while IDs remain
-                // 0…n-1.
-                r["ID"] = ListDebits.Rows.Count;
+                // The new ID is one above the highest ID, so it stays unique after a delete.
+                r["ID"] = ListDebits.Rows.Count == 0 ? 0 : (int)ListDebits.Compute("MAX(ID)", "") + 1;
 
                 //Get ID from name
                 r["Payer"] = ListPersons.Find((string)ckbPayeur.CheckedItems[0]).Id;
@@ -2556,6 +2555,9 @@ namespace MoneyBack
                 dgvDebts.Rows.Add(row);
 
             }
+            // Mono may begin editing the first row before its values are set: the editor takes
+            // them now, so that ending the edit does not write an empty value back.
+            dgvDebts.RefreshEdit();
 
         }
 
@@ -2838,7 +2840,7 @@ namespace MoneyBack
                         DataRow r = ListDepPersoTemp.NewRow();
 
                         r["Person"] = p.Id;
-                        r["Amount"] = (float)ListDebits.Rows[ModifiedIndex][p.Id];
+                        r["Amount"] = (float)rDebits[p.Id];
                         ListDepPersoTemp.Rows.Add(r);
                     }
                 }
@@ -2850,6 +2852,7 @@ namespace MoneyBack
 
                 this.tbxAmount.Text = (rDebits["Amount"]).ToString() + " €";
                 this.tbxLibl.Text = rDebits["Label"].ToString();
+                this.dateTimePicker1.Value = (DateTime)rDebits["Date"];
 
             }
 
@@ -2861,9 +2864,14 @@ namespace MoneyBack
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
 
-                    // Deleting a row does not recalculate or autosave here.
                     ListDebits.Rows.Remove(ListDebits.Rows.Find(dgvDebts.Rows[e.RowIndex].Cells["ID"].Value));
                     dgvDebts.Rows.RemoveAt(e.RowIndex);
+
+                    Calculate(true);
+
+                    SaveBookTemp();
+
+                    NotSavedYet = true;
 
 
                 }

@@ -101,6 +101,41 @@ namespace MoneyBack.Tests
         }
 
         [Fact]
+        public void DeleteExpense_RecomputesAndAutosavesAndANewExpenseGetsAFreeId()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            Ui.Call(app, "sauvegarderCahierToolStripMenuItem_Click");
+            Ui.Run(() => Ui.Click(app, "dgvDebts", 6, 0), Ui.Press(DialogResult.OK));
+            Assert.True(app.NotSavedYet);
+            Assert.Contains("Total Dépenses : 90 €", Ui.Get<RichTextBox>(app, "rtbGlobal").Text);
+            Assert.DoesNotContain("Restaurant", System.IO.File.ReadAllText(System.IO.Path.Combine(app.Path, "Vacances.tmp")));
+
+            Assert.Equal(new[] { "Votre dépense a été ajoutée au cahier." }, Book.Expense(app, "Cinéma", "24", Book.Alice, new[] { Book.Alice }));
+            Assert.Equal("Cinéma", app.ListDebits.Rows.Find(3)["Label"]);
+            Assert.Equal("Cinéma", Ui.Get<DataGridView>(app, "dgvDebts").Rows[2].Cells["Label"].Value);
+            Assert.Contains("Balance : -35 €", Ui.Get<RichTextBox>(app, "rtbPerso").Text);
+        }
+
+        [Fact]
+        public void ModifyExpense_InASortedListKeepsItsDateAndPersonalPart()
+        {
+            Moneyback app = Book.ThreeWithExpenses();
+            DataGridView list = Ui.Get<DataGridView>(app, "dgvDebts");
+            list.Sort(list.Columns["Label"], System.ComponentModel.ListSortDirection.Ascending);
+            list.Rows[2].Cells["Date"].Value = "01/12/2026";
+            Ui.Call(app, "dgvDebts_CellEndEdit", list, new DataGridViewCellEventArgs(4, 2));
+            Ui.Click(app, "dgvDebts", 5, 2);
+            Assert.Equal("Restaurant", Ui.Get<TextBox>(app, "tbxLibl").Text);
+            Assert.Equal("30 €", Ui.Get<DataGridView>(app, "dgvDepPerso").Rows[0].Cells["Amount"].Value);
+            Ui.Get<TextBox>(app, "tbxAmount").Text = "100";
+            Ui.Call(app, "btnModifDep_Click");
+            DataRow row = app.ListDebits.Rows.Find(0);
+            Assert.Equal(new System.DateTime(2026, 12, 1), row["Date"]);
+            Assert.Equal(30f, row["0"]);
+            Assert.Equal(100f, row["Amount"]);
+        }
+
+        [Fact]
         public void EditInTheList_ChangesTitlePayerAmountAndDateAndRefusesAWrongAmount()
         {
             Moneyback app = Book.ThreeWithExpenses();
