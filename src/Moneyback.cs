@@ -2569,12 +2569,11 @@ namespace MoneyBack
             {
                 Person p = ListPersons.FindById((string)r["Person"]);
 
-                // The hidden ID cell gets a fixed value here, so these rows are not tied to
-                // ListDepPersoTemp IDs.
-                object[] row = { "2", p.GetCompleteName(), ((float)r["Amount"]).ToString() + " €" };
+                object[] row = { r["ID"], p.GetCompleteName(), ((float)r["Amount"]).ToString() + " €" };
                 dgvDepPerso.Rows.Add(row);
 
             }
+            dgvDepPerso.RefreshEdit();
 
         }
 
@@ -2979,18 +2978,38 @@ namespace MoneyBack
         private void dgvDepPerso_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
 
-            DataRow r = ListDepPersoTemp.NewRow();
-            // The temp row ID is the row count, matching the index of the new grid row. The person
-            // defaults to the first checked beneficiary.
-            int rowIndex = ListDepPersoTemp.Rows.Count;
-            r["ID"] = rowIndex;
+            // e.Row is the new row under the one added. Windows raises this once the user begins
+            // the row; Mono also when the cursor enters the new row, and adds the row only after
+            // its first edit has ended, when that edit is read here. The added row gets its own
+            // temporary row, found through its ID; the person defaults to the first beneficiary.
+            int rowIndex = e.Row.Index - 1;
+            if (rowIndex < 0 || dgvDepPerso.Rows[rowIndex].Cells["ID"].Value != null)
+            {
+                return;
+            }
 
+            DataRow r = ListDepPersoTemp.NewRow();
             r["Person"] = ListPersons.Find((string)this.ckbDebiteurs.CheckedItems[0]).Id;
             r["Amount"] = 0;
-            dgvDepPerso.Rows[rowIndex].Cells["ID"].Value = ListDepPersoTemp.Rows.Count;
-            dgvDepPerso.Rows[rowIndex].Cells["Person"].Value = this.ckbDebiteurs.CheckedItems[0];
-            dgvDepPerso.Rows[rowIndex].Cells["Amount"].Value = 0 + " €";
             ListDepPersoTemp.Rows.Add(r);
+            dgvDepPerso.Rows[rowIndex].Cells["ID"].Value = r["ID"];
+
+            if (string.IsNullOrEmpty(dgvDepPerso.Rows[rowIndex].Cells["Person"].Value as string))
+            {
+                dgvDepPerso.Rows[rowIndex].Cells["Person"].Value = this.ckbDebiteurs.CheckedItems[0];
+            }
+            else
+            {
+                dgvDepPerso_CellEndEdit(sender, new DataGridViewCellEventArgs(1, rowIndex));
+            }
+            if (string.IsNullOrEmpty(dgvDepPerso.Rows[rowIndex].Cells["Amount"].Value as string))
+            {
+                dgvDepPerso.Rows[rowIndex].Cells["Amount"].Value = 0 + " €";
+            }
+            else
+            {
+                dgvDepPerso_CellEndEdit(sender, new DataGridViewCellEventArgs(2, rowIndex));
+            }
 
 
         }

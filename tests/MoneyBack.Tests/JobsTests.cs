@@ -65,6 +65,31 @@ namespace MoneyBack.Tests
         }
 
         [Fact]
+        public void AddExpense_TakesThePersonalPartsTypedInMonosEventOrder()
+        {
+            Moneyback app = Book.Three();
+            CheckedListBox debtors = Ui.Get<CheckedListBox>(app, "ckbDebiteurs");
+            for (int i = 0; i < 3; i++)
+                debtors.SetItemChecked(i, true);
+            DataGridView grid = Ui.Get<DataGridView>(app, "dgvDepPerso");
+            foreach (string[] part in new[] { new[] { null, "30" }, new[] { Book.Chloe, "15" } })
+            {
+                // Mono raises UserAddedRow as the cursor enters the new row, ends the row's first
+                // edit before adding it, then raises UserAddedRow for the new row under it.
+                Ui.Call(app, "dgvDepPerso_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
+                Ui.Call(app, "dgvDepPerso_CellEndEdit", grid, new DataGridViewCellEventArgs(2, grid.NewRowIndex));
+                int added = grid.Rows.Add();
+                grid.CurrentCell = null;
+                grid.Rows[added].Cells["Person"].Value = part[0];
+                grid.Rows[added].Cells["Amount"].Value = part[1];
+                Ui.Call(app, "dgvDepPerso_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
+            }
+            Book.Expense(app, "Courses", "90", Book.Alice, new string[0]);
+            DataRow row = app.ListDebits.Rows[0];
+            Assert.Equal(new object[] { 30f, 0f, 15f }, new[] { row["0"], row["1"], row["2"] });
+        }
+
+        [Fact]
         public void AddExpense_ListsEachMissingField()
         {
             Moneyback app = Book.Three();
