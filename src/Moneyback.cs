@@ -365,6 +365,7 @@ namespace MoneyBack
 
             // The new name is read first: RefreshDatas, called below when participants change,
             // writes the book's name back into the box.
+            string oldBookName = this.BookName;
             if (this.BookName != tbxBookName.Text)
             {
                 this.BookName = tbxBookName.Text;
@@ -398,6 +399,10 @@ namespace MoneyBack
                                 maxId = Math.Max(int.Parse((string)row.Cells["Id"].Value), maxId);
                             }
                         }
+                        foreach (Person person in ListPersons)
+                        {
+                            maxId = Math.Max(int.Parse(person.Id), maxId);
+                        }
 
                         r.Cells["Id"].Value = (maxId + 1).ToString();
                     }
@@ -408,8 +413,8 @@ namespace MoneyBack
 
 
                     //Remplacer les ' ' par des '_'
-                    r.Cells["Name"].Value = ((string)r.Cells["Name"].Value).Replace(" ", "_");
-                    r.Cells["Surname"].Value = ((string)r.Cells["Surname"].Value).Replace(" ", "_");
+                    r.Cells["Name"].Value = ((string)r.Cells["Name"].Value)?.Replace(" ", "_");
+                    r.Cells["Surname"].Value = ((string)r.Cells["Surname"].Value)?.Replace(" ", "_");
 
                     if (r.Cells[1].Value != null) { name = r.Cells[1].Value.ToString(); }
                     if (r.Cells[2].Value != null) { surname = r.Cells[2].Value.ToString(); }
@@ -443,7 +448,7 @@ namespace MoneyBack
                 }
             }
 
-            // Deleting participants also drops every expense they benefited from, after
+            // Deleting participants also drops every expense they paid or benefited from, after
             // confirmation. The debit table is then rebuilt without their columns.
             if (lstDel.Count != 0)
             {
@@ -463,7 +468,7 @@ namespace MoneyBack
                         // removal leaves the indexes still to check in place.
                         for (int l = tableTempo.Rows.Count - 1; l >= 0; l--)
                         {
-                            if (tableTempo.Rows[l][p.Id].ToString().Length != 0)
+                            if (tableTempo.Rows[l][p.Id].ToString().Length != 0 || (string)tableTempo.Rows[l]["Payer"] == p.Id)
                             {
                                 tableTempo.Rows.RemoveAt(l);
                             }
@@ -483,7 +488,12 @@ namespace MoneyBack
                     ListDebits = tableTempo;
 
 
-                    ListPersons = lstAdd;
+                    // Persons added in the same edit get their columns below, so only the
+                    // removed ones leave the book here.
+                    foreach (Person p in lstDel)
+                    {
+                        ListPersons.Remove(p);
+                    }
 
                     //Mises à jour des dgvs
                     RefreshDatas();
@@ -497,6 +507,15 @@ namespace MoneyBack
 
 
 
+                }
+                else
+                {
+                    // Cancel: the book keeps its name and participants, and the grid shows them again.
+                    this.BookName = oldBookName;
+                    RefreshDatas();
+                    ConfigDgvPerson();
+                    FillDgvPerson(ListPersons);
+                    return;
                 }
 
             }
@@ -528,7 +547,6 @@ namespace MoneyBack
             }
 
 
-            // The grid's list becomes the book's list even when the deletion was refused.
             ListPersons = lstAdd;
 
             //Mises à jour des dgvs
@@ -3070,6 +3088,10 @@ namespace MoneyBack
                         maxId = Math.Max(int.Parse((string)row.Cells["Id"].Value), maxId);
                     }
                 }
+                foreach (Person p in ListPersons)
+                {
+                    maxId = Math.Max(int.Parse(p.Id), maxId);
+                }
 
                 dgvPerson.Rows[e.RowIndex].Cells["Id"].Value = (maxId + 1).ToString();
             }
@@ -3087,10 +3109,14 @@ namespace MoneyBack
                         // must stay unique to work as lookup keys.
                         if (s1 == name && s2 == surname)
                         {
-                            dgvPerson.Rows.RemoveAt(e.RowIndex);
-                            MessageBox.Show(Localize.GetTranslation("Name already in use"),
-                                Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            // The edited row is gone, so nothing is left to check or correct.
+                            // The edited row is removed once the grid has moved to the next cell.
+                            BeginInvoke((MethodInvoker)delegate
+                            {
+                                dgvPerson.Rows.RemoveAt(e.RowIndex);
+                                MessageBox.Show(Localize.GetTranslation("Name already in use"),
+                                    Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            });
+                            // The edited row is going, so nothing is left to check or correct.
                             return;
                         }
                     }
@@ -3110,8 +3136,16 @@ namespace MoneyBack
 
 
             //Remplacer les ' ' par des '_'
-            dgvPerson.Rows[e.RowIndex].Cells["Name"].Value = ((string)dgvPerson.Rows[e.RowIndex].Cells["Name"].Value).Replace(" ", "_");
-            dgvPerson.Rows[e.RowIndex].Cells["Surname"].Value = ((string)dgvPerson.Rows[e.RowIndex].Cells["Surname"].Value).Replace(" ", "_");
+            // An empty cell stays empty. Under Mono a cell of the new row reads empty even when
+            // it holds what the user typed, which writing it back would erase.
+            if (name != null)
+            {
+                dgvPerson.Rows[e.RowIndex].Cells["Name"].Value = ((string)dgvPerson.Rows[e.RowIndex].Cells["Name"].Value).Replace(" ", "_");
+            }
+            if (surname != null)
+            {
+                dgvPerson.Rows[e.RowIndex].Cells["Surname"].Value = ((string)dgvPerson.Rows[e.RowIndex].Cells["Surname"].Value).Replace(" ", "_");
+            }
 
         }
         #endregion

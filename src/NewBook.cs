@@ -84,12 +84,15 @@ namespace MoneyBack
                     if (DGVR.Index != e.RowIndex && (string)DGVR.Cells["Name"].Value == Name
                         && (string)DGVR.Cells["Surname"].Value == SurName)
                     {
-                        // The edited row is removed, not the older one; the loop stops there,
-                        // since the row collection has changed.
-                        dgvPerson.Rows.RemoveAt(e.RowIndex);
-                        MessageBox.Show(Localize.GetTranslation("Name already in use"),
-                            Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK,
-                            MessageBoxIcon.Hand);
+                        // The edited row is removed, not the older one, once the grid has moved
+                        // to the next cell; the loop stops there.
+                        BeginInvoke((MethodInvoker)delegate
+                        {
+                            dgvPerson.Rows.RemoveAt(e.RowIndex);
+                            MessageBox.Show(Localize.GetTranslation("Name already in use"),
+                                Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
+                        });
                         break;
                     }
                 }

@@ -39,8 +39,11 @@ namespace MoneyBack.Tests
                 DataGridView grid = Ui.Get<DataGridView>(form, "dgvPerson");
                 grid.Rows.Add(null, "Alice", "Martin");
                 grid.Rows.Add(null, "Alice", "Martin");
-                messages = Ui.Run(() => Ui.Call(form, "dgvPerson_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 1)),
-                    Ui.Press(DialogResult.OK));
+                messages = Ui.Run(() =>
+                {
+                    Ui.Call(form, "dgvPerson_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 1));
+                    Application.DoEvents();
+                }, Ui.Press(DialogResult.OK));
                 Assert.Equal(2, grid.Rows.Count);
                 Ui.Get<Button>(form, "btnCancelAdding").PerformClick();
             });
@@ -202,27 +205,43 @@ namespace MoneyBack.Tests
         }
     
         [Fact]
-        public void ManageBook_RenamesItAndAddsRenamesAndRemovesParticipants()
+        public void ManageBook_RenamesItAndAddsRenamesAndRemovesParticipantsOrCancels()
         {
             Moneyback app = Book.ThreeWithExpenses();
+            Book.Expense(app, "Taxi", "20", Book.Alice, new[] { Book.Alice, Book.Bruno });
             DataGridView persons = Ui.Get<DataGridView>(app, "dgvPerson");
             Ui.Get<TextBox>(app, "tbxBookName").Text = "Voyage";
             persons.Rows[0].Cells["Name"].Value = "Alicia";
-            persons.Rows.RemoveAt(1);
-            int added = persons.Rows.Add(null, "David", "Leroy");
+            persons.Rows.RemoveAt(2);
+            // The first name is typed and ended alone, then the surname.
+            int added = persons.Rows.Add(null, "David");
             Ui.Call(app, "dgvPerson_CellEndEdit", persons, new DataGridViewCellEventArgs(1, added));
+            persons.Rows[added].Cells["Surname"].Value = "Leroy";
+            Ui.Call(app, "dgvPerson_CellEndEdit", persons, new DataGridViewCellEventArgs(2, added));
             var messages = Ui.Run(() => Ui.Call(app, "btnModifyName_Click"), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
-            Assert.Equal(new[] { "Les dépenses dont ont profité les participants supprimés seront effacées. Continuer ?",
+            Assert.Equal(new[] { "Les dépenses payées par les participants supprimés ou dont ils ont profité seront effacées. Continuer ?",
                 "Les modifications du cahier ont été prises en compte." }, messages);
             Assert.Equal("Voyage", app.BookName);
-            Assert.Equal(new[] { "Alicia Martin", "Chloe Petit", "David Leroy" },
+            Assert.Equal(new[] { "Alicia Martin", "Bruno Durand", "David Leroy" },
                 app.ListPersons.ConvertAll(p => p.GetCompleteName()).ToArray());
             Assert.Equal("3", app.ListPersons[2].Id);
-            // Bruno benefited from every expense, so none is left, and his column is gone.
-            Assert.Equal(0, app.ListDebits.Rows.Count);
-            Assert.False(app.ListDebits.Columns.Contains("1"));
+            // Chloe paid the museum and benefited from the others: only the taxi is left.
+            Assert.Equal(new object[] { "Taxi" }, app.ListDebits.Rows.Cast<DataRow>().Select(r => r["Label"]).ToArray());
+            Assert.False(app.ListDebits.Columns.Contains("2"));
             Assert.True(app.ListDebits.Columns.Contains("3"));
             Assert.Contains("Alicia Martin", Ui.Get<CheckedListBox>(app, "ckbPayeur").Items.Cast<string>());
+
+            // Cancel on the warning leaves the book as it was.
+            string saved = System.IO.File.ReadAllText(System.IO.Path.Combine(app.Path, "Voyage.tmp"));
+            Ui.Get<TextBox>(app, "tbxBookName").Text = "Autre";
+            persons.Rows.RemoveAt(1);
+            messages = Ui.Run(() => Ui.Call(app, "btnModifyName_Click"), Ui.Press(DialogResult.Cancel));
+            Assert.Single(messages);
+            Assert.Equal("Voyage", app.BookName);
+            Assert.Equal(3, app.ListPersons.Count);
+            Assert.Equal(1, app.ListDebits.Rows.Count);
+            Assert.Equal(Book.Bruno, persons.Rows[1].Cells["Name"].Value + " " + persons.Rows[1].Cells["Surname"].Value);
+            Assert.Equal(saved, System.IO.File.ReadAllText(System.IO.Path.Combine(app.Path, "Voyage.tmp")));
         }
 
         [Fact]
