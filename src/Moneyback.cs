@@ -3232,8 +3232,8 @@ namespace MoneyBack
         private void quitterToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            // Same prompt as closing the window. Close then raises FormClosing, and the flag is
-            // false only if the book was saved.
+            // Same prompt as closing the window. Close then raises FormClosing; once answered, the
+            // flag is cleared so that the question is not asked again.
             if (NotSavedYet)
             {
                 DialogResult result = MessageBox.Show(Localize.GetTranslation("Before closing text"),
@@ -3250,6 +3250,7 @@ namespace MoneyBack
                     SaveBook();
 
                 }
+                NotSavedYet = false;
                 this.Close();
             }
             else { this.Close(); }

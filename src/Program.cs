@@ -14,6 +14,10 @@ namespace MoneyBack
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As the .NET Framework does by default, an exception in a handler is shown and the
+            // program goes on.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message,
+                Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(new Moneyback(Application.StartupPath));
         }
     }

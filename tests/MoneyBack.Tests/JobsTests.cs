@@ -389,6 +389,13 @@ namespace MoneyBack.Tests
             Ui.Run(() => Ui.Call(app, "quitterToolStripMenuItem_Click"), Ui.Press(DialogResult.Yes));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(app.Path, "Vacances.mnb")));
             Assert.False(app.Visible);
+
+            // No quits without saving, after one question.
+            app = Book.ThreeWithExpenses();
+            messages = Ui.Run(() => Ui.Call(app, "quitterToolStripMenuItem_Click"), Ui.Press(DialogResult.No));
+            Assert.Single(messages);
+            Assert.False(app.Visible);
+            Assert.False(System.IO.File.Exists(System.IO.Path.Combine(app.Path, "Vacances.mnb")));
         }
 
         [Fact]
