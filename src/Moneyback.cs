@@ -388,23 +388,7 @@ namespace MoneyBack
                     //If ID is empty
                     if (r.Cells["Id"].Value == null || (string)r.Cells["Id"].Value == "")
                     {
-                        //Get highest Id
-                        int maxId = -1;
-                        // A new participant gets the highest existing Id plus one. Ids are numeric
-                        // strings, so Id "2" and "10" compare as numbers here.
-                        foreach (DataGridViewRow row in dgvPerson.Rows)
-                        {
-                            if (row.Cells["Id"].Value != null)
-                            {
-                                maxId = Math.Max(int.Parse((string)row.Cells["Id"].Value), maxId);
-                            }
-                        }
-                        foreach (Person person in ListPersons)
-                        {
-                            maxId = Math.Max(int.Parse(person.Id), maxId);
-                        }
-
-                        r.Cells["Id"].Value = (maxId + 1).ToString();
+                        r.Cells["Id"].Value = NewPersonId();
                     }
 
                     //Corriger les noms avec des '_'
@@ -3066,6 +3050,31 @@ namespace MoneyBack
 
 
         /// <summary>
+        /// Id d'un nouveau participant
+        /// </summary>
+        private string NewPersonId()
+        {
+            //Get highest Id
+            int maxId = -1;
+            // A new participant gets the highest Id of the grid and of the book plus one, so a
+            // removed participant's Id is not given again. Ids are numeric strings, so Id "2" and
+            // "10" compare as numbers here.
+            foreach (DataGridViewRow row in dgvPerson.Rows)
+            {
+                if (row.Cells["Id"].Value != null)
+                {
+                    maxId = Math.Max(int.Parse((string)row.Cells["Id"].Value), maxId);
+                }
+            }
+            foreach (Person p in ListPersons)
+            {
+                maxId = Math.Max(int.Parse(p.Id), maxId);
+            }
+
+            return (maxId + 1).ToString();
+        }
+
+        /// <summary>
         /// Evenement - modification d'une noom/prénom dans le dgv personne
         /// </summary>
         private void dgvPerson_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -3079,21 +3088,7 @@ namespace MoneyBack
             if (dgvPerson.Rows[e.RowIndex].Cells["Id"].Value == null
                     || (string)dgvPerson.Rows[e.RowIndex].Cells["Id"].Value == "")
             {
-                //Get highest Id
-                int maxId = -1;
-                foreach (DataGridViewRow row in dgvPerson.Rows)
-                {
-                    if (row.Cells["Id"].Value != null)
-                    {
-                        maxId = Math.Max(int.Parse((string)row.Cells["Id"].Value), maxId);
-                    }
-                }
-                foreach (Person p in ListPersons)
-                {
-                    maxId = Math.Max(int.Parse(p.Id), maxId);
-                }
-
-                dgvPerson.Rows[e.RowIndex].Cells["Id"].Value = (maxId + 1).ToString();
+                dgvPerson.Rows[e.RowIndex].Cells["Id"].Value = NewPersonId();
             }
 
             if (name != null)
