@@ -3050,6 +3050,22 @@ namespace MoneyBack
 
 
         /// <summary>
+        /// Evenement - nouvelle ligne dans le dgv personne
+        /// </summary>
+        private void dgvPerson_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            // e.Row is the new row under the one added. Windows raises this once the user begins
+            // the row, before its first edit ends. Mono ends that edit while the row still reads
+            // empty, and raises this once the row holds what was typed: the edit is read here.
+            int rowIndex = e.Row.Index - 1;
+            if (rowIndex >= 0 && (dgvPerson.Rows[rowIndex].Cells["Name"].Value != null
+                    || dgvPerson.Rows[rowIndex].Cells["Surname"].Value != null))
+            {
+                dgvPerson_CellEndEdit(sender, new DataGridViewCellEventArgs(1, rowIndex));
+            }
+        }
+
+        /// <summary>
         /// Id d'un nouveau participant
         /// </summary>
         private string NewPersonId()
@@ -3901,6 +3917,7 @@ namespace MoneyBack
             this.dgvPerson.TabIndex = 50;
             this.dgvPerson.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPerson_CellEndEdit);
             this.dgvPerson.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPerson_CellContentClick);
+            this.dgvPerson.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvPerson_UserAddedRow);
             // 
             // dataGridViewTextBoxColumn1
             // 

@@ -242,6 +242,16 @@ namespace MoneyBack.Tests
             Assert.Equal(1, app.ListDebits.Rows.Count);
             Assert.Equal(Book.Bruno, persons.Rows[1].Cells["Name"].Value + " " + persons.Rows[1].Cells["Surname"].Value);
             Assert.Equal(saved, System.IO.File.ReadAllText(System.IO.Path.Combine(app.Path, "Voyage.tmp")));
+
+            // In Mono's order a surname typed alone in the new row reads empty when its edit
+            // ends, and is there once the grid has added the row.
+            added = persons.Rows.Add();
+            Ui.Call(app, "dgvPerson_CellEndEdit", persons, new DataGridViewCellEventArgs(2, added));
+            persons.Rows[added].Cells["Surname"].Value = "Leroy";
+            messages = Ui.Run(() => Ui.Call(app, "dgvPerson_UserAddedRow", persons,
+                new DataGridViewRowEventArgs(persons.Rows[persons.NewRowIndex])), Ui.Press(DialogResult.OK));
+            Assert.Equal(new[] { "Un participant doit avoir un prénom." }, messages);
+            Assert.Equal(new object[] { "*", "" }, new[] { persons.Rows[added].Cells["Name"].Value, persons.Rows[added].Cells["Surname"].Value });
         }
 
         [Fact]
