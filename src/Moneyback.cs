@@ -3066,6 +3066,21 @@ namespace MoneyBack
         }
 
         /// <summary>
+        /// Retire la ligne d'un participant déjà présent et le signale (ici et dans NewBook)
+        /// </summary>
+        internal static void RemoveDuplicatePerson(DataGridView grid, int rowIndex, Localization localize)
+        {
+            grid.Rows.RemoveAt(rowIndex);
+            // Mono leaves the grid scrolled by the removed row; the current cell's trip to the
+            // first row scrolls it back.
+            DataGridViewCell current = grid.CurrentCell;
+            grid.CurrentCell = grid.Rows[0].Cells["Name"];
+            grid.CurrentCell = current;
+            MessageBox.Show(localize.GetTranslation("Name already in use"),
+                localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
         /// Id d'un nouveau participant
         /// </summary>
         private string NewPersonId()
@@ -3123,14 +3138,7 @@ namespace MoneyBack
                             // The edited row is removed once the grid has moved to the next cell.
                             BeginInvoke((MethodInvoker)delegate
                             {
-                                dgvPerson.Rows.RemoveAt(e.RowIndex);
-                                // Mono leaves the grid scrolled by the removed row; the current
-                                // cell's trip to the first row scrolls it back.
-                                DataGridViewCell current = dgvPerson.CurrentCell;
-                                dgvPerson.CurrentCell = dgvPerson.Rows[0].Cells["Name"];
-                                dgvPerson.CurrentCell = current;
-                                MessageBox.Show(Localize.GetTranslation("Name already in use"),
-                                    Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                RemoveDuplicatePerson(dgvPerson, e.RowIndex, Localize);
                             });
                             // The edited row is going, so nothing is left to check or correct.
                             return;

@@ -88,15 +88,7 @@ namespace MoneyBack
                         // to the next cell; the loop stops there.
                         BeginInvoke((MethodInvoker)delegate
                         {
-                            dgvPerson.Rows.RemoveAt(e.RowIndex);
-                            // Mono leaves the grid scrolled by the removed row; the current cell's
-                            // trip to the first row scrolls it back.
-                            DataGridViewCell current = dgvPerson.CurrentCell;
-                            dgvPerson.CurrentCell = dgvPerson.Rows[0].Cells["Name"];
-                            dgvPerson.CurrentCell = current;
-                            MessageBox.Show(Localize.GetTranslation("Name already in use"),
-                                Localize.GetTranslation("Name already in use window title"), MessageBoxButtons.OK,
-                                MessageBoxIcon.Hand);
+                            Moneyback.RemoveDuplicatePerson(dgvPerson, e.RowIndex, Localize);
                         });
                         break;
                     }
