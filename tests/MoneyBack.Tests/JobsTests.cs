@@ -309,7 +309,7 @@ namespace MoneyBack.Tests
             Assert.Equal(new[] { "Alice", "Martin", "85 €", "30 €", "90 €", "5 €" }, row(0, 3));
             Assert.Equal(new[] { "Chloe", "Petit", "40 €", "0 €", "30 €", "-10 €" }, row(0, 5));
             Assert.Equal(new[] { "Chloe Petit", "Bruno Durand", "10 €" }, row(0, 9));
-            Assert.Equal(new[] { "Restaurant", "13/12/2026", "90 €", "Alice Martin", "Alice Martin", "30 €" }, row(1, 3));
+            Assert.Equal(new[] { "Restaurant", System.DateTime.Today.ToString("dd/MM/yyyy"), "90 €", "Alice Martin", "Alice Martin", "30 €" }, row(1, 3));
             Assert.Equal(new[] { "Bruno Durand", "0 €" }, row(1, 4));
         }
 
