@@ -117,6 +117,7 @@ namespace MoneyBack
             this.dgvPerson.TabIndex = 50;
             this.dgvPerson.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPerson_CellEndEdit);
             this.dgvPerson.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPerson_CellContentClick);
+            this.dgvPerson.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvPerson_UserAddedRow);
             // 
             // Column1
             // 

@@ -96,6 +96,14 @@ namespace MoneyBack
             }
         }
 
+        private void dgvPerson_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            // e.Row is the new row under the one added. Mono ends that row's first edit while it
+            // still reads empty, and raises this once it holds what was typed: the edit is read here.
+            if (e.Row.Index > 0)
+                dgvPerson_CellEndEdit(sender, new DataGridViewCellEventArgs(1, e.Row.Index - 1));
+        }
+
         private void btnValidAdding_Click(object sender, EventArgs e)
         {
             // Commits the cell being edited so its value is read below.

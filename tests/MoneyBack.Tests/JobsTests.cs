@@ -38,16 +38,28 @@ namespace MoneyBack.Tests
             {
                 DataGridView grid = Ui.Get<DataGridView>(form, "dgvPerson");
                 grid.Rows.Add(null, "Alice", "Martin");
+                grid.Rows.Add(null, "Bruno");
                 grid.Rows.Add(null, "Alice", "Martin");
                 messages = Ui.Run(() =>
                 {
-                    Ui.Call(form, "dgvPerson_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 1));
+                    Ui.Call(form, "dgvPerson_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
                     Application.DoEvents();
                 }, Ui.Press(DialogResult.OK));
-                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(3, grid.Rows.Count);
+                // In Mono's order a first name typed alone in the new row reads empty when its
+                // edit ends, and is there once the grid has added the row.
+                int added = grid.Rows.Add();
+                Ui.Call(form, "dgvPerson_CellEndEdit", grid, new DataGridViewCellEventArgs(1, added));
+                grid.Rows[added].Cells["Name"].Value = "Bruno";
+                messages.AddRange(Ui.Run(() =>
+                {
+                    Ui.Call(form, "dgvPerson_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
+                    Application.DoEvents();
+                }, Ui.Press(DialogResult.OK)));
+                Assert.Equal(3, grid.Rows.Count);
                 Ui.Get<Button>(form, "btnCancelAdding").PerformClick();
             });
-            Assert.Equal(new[] { "Ce participant existe déjà." }, messages);
+            Assert.Equal(new[] { "Ce participant existe déjà.", "Ce participant existe déjà." }, messages);
             Assert.Null(app.BookName);
         }
 
