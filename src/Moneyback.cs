@@ -3132,8 +3132,9 @@ namespace MoneyBack
                         string s1 = (string)r.Cells["Name"].Value;
                         string s2 = (string)r.Cells["Surname"].Value;
                         // A duplicate first name and surname pair is rejected, because full names
-                        // must stay unique to work as lookup keys.
-                        if (s1 == name && s2 == surname)
+                        // must stay unique to work as lookup keys. A surname left empty reads null
+                        // in the grid and "" in the book's participants, and both are the same.
+                        if (s1 == name && (s2 ?? "") == (surname ?? ""))
                         {
                             // The edited row is removed once the grid has moved to the next cell.
                             BeginInvoke((MethodInvoker)delegate

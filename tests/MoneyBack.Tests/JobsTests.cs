@@ -264,6 +264,25 @@ namespace MoneyBack.Tests
                 new DataGridViewRowEventArgs(persons.Rows[persons.NewRowIndex])), Ui.Press(DialogResult.OK));
             Assert.Equal(new[] { "Un participant doit avoir un prénom." }, messages);
             Assert.Equal(new object[] { "*", "" }, new[] { persons.Rows[added].Cells["Name"].Value, persons.Rows[added].Cells["Surname"].Value });
+
+            // A book made with a first name alone keeps "" for its surname, and the new row null:
+            // that first name typed alone again is refused all the same.
+            app = Ui.NewProgram();
+            Ui.Run(() => Ui.Call(app, "nouveauCahierToolStripMenuItem_Click"), form =>
+            {
+                Ui.Get<TextBox>(form, "tbxNameNewBook").Text = "Amis";
+                Ui.Get<DataGridView>(form, "dgvPerson").Rows.Add(null, "Bruno");
+                Ui.Get<Button>(form, "btnValidAdding").PerformClick();
+            });
+            persons = Ui.Get<DataGridView>(app, "dgvPerson");
+            added = persons.Rows.Add(null, "Bruno");
+            messages = Ui.Run(() =>
+            {
+                Ui.Call(app, "dgvPerson_CellEndEdit", persons, new DataGridViewCellEventArgs(1, added));
+                Application.DoEvents();
+            }, Ui.Press(DialogResult.OK));
+            Assert.Equal(new[] { "Ce participant existe déjà." }, messages);
+            Assert.Equal(1, persons.NewRowIndex);
         }
 
         [Fact]
