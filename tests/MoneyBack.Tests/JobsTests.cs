@@ -268,12 +268,7 @@ namespace MoneyBack.Tests
             // A book made with a first name alone keeps "" for its surname, and the new row null:
             // that first name typed alone again is refused all the same.
             app = Ui.NewProgram();
-            Ui.Run(() => Ui.Call(app, "nouveauCahierToolStripMenuItem_Click"), form =>
-            {
-                Ui.Get<TextBox>(form, "tbxNameNewBook").Text = "Amis";
-                Ui.Get<DataGridView>(form, "dgvPerson").Rows.Add(null, "Bruno");
-                Ui.Get<Button>(form, "btnValidAdding").PerformClick();
-            });
+            Ui.Run(() => Ui.Call(app, "nouveauCahierToolStripMenuItem_Click"), form => Book.Fill(form, "Amis", "Bruno"));
             persons = Ui.Get<DataGridView>(app, "dgvPerson");
             added = persons.Rows.Add(null, "Bruno");
             messages = Ui.Run(() =>

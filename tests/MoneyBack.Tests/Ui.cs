@@ -158,8 +158,9 @@ namespace MoneyBack.Tests
         {
             Ui.Get<System.Windows.Forms.TextBox>(form, "tbxNameNewBook").Text = name;
             System.Windows.Forms.DataGridView grid = Ui.Get<System.Windows.Forms.DataGridView>(form, "dgvPerson");
+            // A person given as a first name alone leaves the surname cell empty.
             foreach (string p in persons)
-                grid.Rows.Add(null, p.Split(' ')[0], p.Split(' ')[1]);
+                grid.Rows.Add(null, p.Split(' ')[0], p.Contains(" ") ? p.Split(' ')[1] : null);
             Ui.Get<System.Windows.Forms.Button>(form, "btnValidAdding").PerformClick();
         }
 
