@@ -28,9 +28,9 @@ namespace MoneyBack
             bool Trouve = false;
             foreach(Node NodeCourant in this)
             {
-                // Values are compared after truncating to two decimals, so float noise below a
-                // cent is ignored; 12.349 and 12.341 both become 12.34 and match.
-                if (NodeCourant.Nom == Node.Nom && Math.Truncate(NodeCourant.Valeur * 100) / 100 == Math.Truncate(Node.Valeur * 100) / 100)
+                // Values are compared to within half a cent, so the float noise of two sums of
+                // the same amounts is ignored, on whichever side of a cent each one lands.
+                if (NodeCourant.Nom == Node.Nom && Math.Abs(NodeCourant.Valeur - Node.Valeur) < 0.005)
                 {
                     Trouve = true;
                     break;

@@ -63,8 +63,9 @@ namespace MoneyBack
         {
             get 
             {
-                // Node list is built from the links lazily, only when none is held yet.
-                if (_ListOfNode == null)
+                // Node list is built from the links lazily, while the one held is empty (as the
+                // constructor and Clean leave it).
+                if (_ListOfNode == null || _ListOfNode.Count == 0)
                     _ListOfNode = ListOfLink.GetNodes();
                 return _ListOfNode; 
             }
@@ -142,7 +143,7 @@ namespace MoneyBack
 
                 // Every ordered pair of arcs is visited, but Contains on ListInter skips pairs
                 // already merged in this pass, so each opposite pair is merged once. For A->B 30
-                // and B->A 10 the result is one arc A->B 20.
+                // and B->A 10 the result is one arc A->B 20; for two equal amounts, no arc.
                 foreach (Link LienSrc in this._ListOfLink)
                 {
                     foreach (Link LienCmp in this._ListOfLink)
@@ -161,10 +162,11 @@ namespace MoneyBack
                                     LienEnCours.GetHigher(LienContrEnCours).Fin,
                                     LienEnCours.GetHigher(LienContrEnCours).Valeur
                                      - LienEnCours.GetLower(LienContrEnCours).Valeur);
-                                // Modification de la liste
+                                // Modification de la liste; two equal amounts cancel out
                                 ListInter.Remove(LienEnCours);
                                 ListInter.Remove(LienContrEnCours);
-                                ListInter.Add(LienInter);
+                                if (LienInter.Valeur > 0)
+                                    ListInter.Add(LienInter);
                             }
                         }
                     }

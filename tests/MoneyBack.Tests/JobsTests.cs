@@ -209,8 +209,10 @@ namespace MoneyBack.Tests
             string overall = Ui.Get<RichTextBox>(app, "rtbGlobal").Text;
             Assert.True(app.Optimizer2000.OptimisationDoneWithoutErrors);
             Assert.Equal(2, app.Optimizer2000.ListOfLink.Count);
-            Assert.Contains("Chloe Petit doit à Bruno Durand : 10€", repayments);
-            Assert.Contains("Bruno Durand doit à Alice Martin : 5€", repayments);
+            // Alice and Bruno owe each other 20, which cancels out: no repayment of 0 is left.
+            Assert.Contains("Chloe Petit doit à Alice Martin : 5€", repayments);
+            Assert.Contains("Chloe Petit doit à Bruno Durand : 5€", repayments);
+            Assert.DoesNotContain(": 0€", repayments);
             Assert.Contains("Total Dépenses : 85€", perPerson);
             Assert.Contains("Balance : -10 €", perPerson);
             Assert.Contains("Total Dépenses : 180 €", overall);
@@ -311,11 +313,11 @@ namespace MoneyBack.Tests
             Assert.Contains(graphs[0].Edges, e => e.Source.Id == Book.Bruno && e.Target.Id == Book.Alice && e.Label == "20€ pour Restaurant");
             Assert.Contains(graphs[0].Edges, e => e.Source.Id == Book.Alice && e.Target.Id == Book.Chloe && e.Label == "15€ pour Musée");
             Assert.Equal(6, graphs[0].Edges.Count);
-            // Opposite debts are netted before the optimisation: Alice and Bruno owe each other 20.
-            Assert.Equal(new[] { "Bruno Durand 0 € Alice Martin", "Chloe Petit 5 € Alice Martin", "Chloe Petit 5 € Bruno Durand" },
-                graphs[1].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id).OrderBy(t => t));
-            Assert.Equal(new[] { "Chloe Petit 10 € Bruno Durand", "Bruno Durand 5 € Alice Martin" },
-                graphs[2].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id));
+            // Opposite debts are netted before the optimisation: Alice and Bruno owe each other 20,
+            // which cancels out.
+            string[] netted = { "Chloe Petit 5 € Alice Martin", "Chloe Petit 5 € Bruno Durand" };
+            Assert.Equal(netted, graphs[1].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id).OrderBy(t => t));
+            Assert.Equal(netted, graphs[2].Edges.Select(e => e.Source.Id + " " + e.Label + " " + e.Target.Id).OrderBy(t => t));
             window.Close();
         }
 
@@ -334,7 +336,7 @@ namespace MoneyBack.Tests
                 .Single(r => (string)r.Attribute(ss + "Index") == index.ToString()).Elements(ss + "Cell").Select(c => c.Value).ToArray();
             Assert.Equal(new[] { "Alice", "Martin", "85 €", "30 €", "90 €", "5 €" }, row(0, 3));
             Assert.Equal(new[] { "Chloe", "Petit", "40 €", "0 €", "30 €", "-10 €" }, row(0, 5));
-            Assert.Equal(new[] { "Chloe Petit", "Bruno Durand", "10 €" }, row(0, 9));
+            Assert.Equal(new[] { "Chloe Petit", "Alice Martin", "5 €" }, row(0, 9));
             Assert.Equal(new[] { "Restaurant", System.DateTime.Today.ToString("dd/MM/yyyy"), "90 €", "Alice Martin", "Alice Martin", "30 €" }, row(1, 3));
             Assert.Equal(new[] { "Bruno Durand", "0 €" }, row(1, 4));
         }

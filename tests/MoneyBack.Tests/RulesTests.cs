@@ -49,6 +49,29 @@ namespace MoneyBack.Tests
             Optimizer optimizer = Optimize(new Link("A", "B", 30), new Link("B", "A", 10));
             Assert.Equal(new[] { "A>B 20" }, Links(optimizer));
             Assert.Equal(new[] { "A>B 20" }, optimizer.OriginalListOfLink.Select(l => l.Depart + ">" + l.Fin + " " + l.Valeur));
+            optimizer = Optimize(new Link("A", "B", 10), new Link("B", "A", 10));
+            Assert.Empty(optimizer.ListOfLink);
+            Assert.Empty(optimizer.OriginalListOfLink);
+        }
+
+        [Fact]
+        public void TheBalancesAreReadFromTheLinksBeforeOptimizingAndAfterClean()
+        {
+            Optimizer optimizer = new Optimizer();
+            optimizer.ListOfLink.Add(new Link("A", "B", 10));
+            Assert.Equal(new[] { "A -10", "B 10" }, optimizer.ListOfNode.Select(n => n.Nom + " " + n.Valeur));
+            optimizer.Clean();
+            optimizer.ListOfLink.Add(new Link("C", "A", 4));
+            Assert.Equal(new[] { "C -4", "A 4" }, optimizer.ListOfNode.Select(n => n.Nom + " " + n.Valeur));
+        }
+
+        [Fact]
+        public void BalancesAreComparedToWithinHalfACent()
+        {
+            // 0.3 reached by another float sum lands just below it.
+            ListNodes balances = new ListNodes { new Node("A", 0.3f), new Node("B", -0.3f) };
+            Assert.True(balances.Compare(new ListNodes { new Node("A", 0.29999998f), new Node("B", -0.29999998f) }));
+            Assert.False(balances.Compare(new ListNodes { new Node("A", 0.31f), new Node("B", -0.31f) }));
         }
 
         [Fact]
