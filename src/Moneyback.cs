@@ -1274,9 +1274,9 @@ namespace MoneyBack
             }
             else
             {
-                // On refusal the item is forced unchecked and the grid is rebuilt from the
+                // On refusal the item keeps its state and the grid is rebuilt from the
                 // unchanged table.
-                e.NewValue = CheckState.Unchecked;
+                e.NewValue = e.CurrentValue;
                 FillDgvDepPerso(ListDepPersoTemp);
             }
 
@@ -2296,7 +2296,7 @@ namespace MoneyBack
                 // Personal parts may not exceed the total, otherwise the shared part (Amount -
                 // montCo) would be negative. For example, 50 total with personal parts of 30 and
                 // 30 is rejected.
-                if (float.Parse(tbxAmount.Text.Replace(".", ",")) < montantPerso)
+                if (float.Parse(tbxAmount.Text.Replace(".", ",").Replace("€", "")) < montantPerso)
                 {
                     Error errMont = new Error();
                     errMont.Type = TypeError.Comparison;
@@ -2641,7 +2641,7 @@ namespace MoneyBack
                     }
                     else
                     {
-                        dgvDebts.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ListPersons.FindById((string)ListDebits.Rows[index1]["Payer"]);
+                        dgvDebts.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ListPersons.FindById((string)ListDebits.Rows[index1]["Payer"]).GetCompleteName();
                         err.Control = this.dgvDebts;
                         err.Message = Localize.GetTranslation("Error Wrong person from list");
                         err.Type = TypeError.WrongPersonName;

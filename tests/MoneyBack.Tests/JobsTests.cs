@@ -99,6 +99,9 @@ namespace MoneyBack.Tests
                 grid.Rows[added].Cells["Amount"].Value = part[1];
                 Ui.Call(app, "dgvDepPerso_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
             }
+            // Unchecking a beneficiary would clear the parts: refused, Chloe stays checked.
+            Assert.Single(Ui.Run(() => debtors.SetItemChecked(2, false), Ui.Press(DialogResult.Cancel)));
+            Assert.True(debtors.GetItemChecked(2));
             Book.Expense(app, "Courses", "90", Book.Alice, new string[0]);
             DataRow row = app.ListDebits.Rows[0];
             Assert.Equal(new object[] { 30f, 0f, 15f }, new[] { row["0"], row["1"], row["2"] });

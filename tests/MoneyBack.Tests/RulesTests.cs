@@ -154,7 +154,8 @@ namespace MoneyBack.Tests
             Assert.Equal(new[] { "Veuillez entrer une valeur positive pour le montant\r"
                 + "La somme des dépenses perso ne peut exéder le montant total de la dépense. \r" }, messages);
             Ui.Get<CheckedListBox>(app, "ckbDebiteurs").SetItemChecked(0, false);
-            messages = Book.Expense(app, "Pain", "20", null, new[] { Book.Alice }, "30");
+            // The amount as the field shows it once left.
+            messages = Book.Expense(app, "Pain", "20 €", null, new[] { Book.Alice }, "30");
             Assert.Equal(new[] { "La somme des dépenses perso ne peut exéder le montant total de la dépense. \r" }, messages);
             Assert.Equal(0, app.ListDebits.Rows.Count);
         }
