@@ -52,9 +52,9 @@ namespace MoneyBack
             return Trouve;
         }
         /// <summary>
-        /// One-way check: every non-zero node of this list must appear in List by name and cent
-        /// value. Zero-valued nodes are skipped, so a participant whose balance settles to zero may
-        /// vanish from List without failing the check.
+        /// One-way check: every non-zero node of this list must appear in List by name and value,
+        /// to within half a cent. Zero-valued nodes are skipped, so a participant whose balance
+        /// settles to zero may vanish from List without failing the check.
         /// </summary>
         public bool Compare(ListNodes List)
         {
