@@ -128,7 +128,7 @@ namespace MoneyBack
             ListLinks ListInter = new ListLinks();
             ListLinks ListOfTMP = new ListLinks();
             Link LienInter = new Link();
-            int Salimback = 0;
+            int Compteur = 0;
 
             // Récupération de la liste des liens dupliquée
             ListInter = ListOfLink.Copy();
@@ -139,7 +139,7 @@ namespace MoneyBack
                 // Duplicata de la liste courante
                 ListOfTMP = ListInter.Copy();
                 // Augmentation du compteur
-                Salimback++;
+                Compteur++;
 
                 // Every ordered pair of arcs is visited, but Contains on ListInter skips pairs
                 // already merged in this pass, so each opposite pair is merged once. For A->B 30
@@ -176,7 +176,7 @@ namespace MoneyBack
                 this._ListOfLink = ListInter;
 
                 // Si c'est la première itération, on modifie la liste Originale
-                if (Salimback == 1)
+                if (Compteur == 1)
                     this._OriginalListOfLink = ListInter.Copy();
 
                 // Mise à jour de la liste de travail
@@ -206,8 +206,8 @@ namespace MoneyBack
                             {
                                 // On crée le lien a rechercher
                                 Link SearchedLink = new Link(CycleFinal.ListOfLinks[0].Depart,
-                                    CycleFinal.ListOfLinks[(CycleFinal.ListOfLinks).Count - 1].Fin,
-                                    (float)-3);
+                                    CycleFinal.ListOfLinks[CycleFinal.ListOfLinks.Count - 1].Fin,
+                                    -3);
                                 // On duplique la liste
                                 ListLinks TMPList = ListInter.Copy();
                                 // On cherche une correspondance au lien
@@ -264,7 +264,7 @@ namespace MoneyBack
                 #endregion
             }
             // Condition sur le compteur
-            while (!ListInter.Equals(ListOfTMP) && Salimback < 10);
+            while (!ListInter.Equals(ListOfTMP) && Compteur < 10);
 
             // Assignement de la liste de travail à l'attribut courant
             _ListOfLink = ListInter;
@@ -327,7 +327,7 @@ namespace MoneyBack
                     // by a direct arc is marked as a rebound cycle.
                     Link Potential = new Link(CycleCourant.ListOfLinks[0].Depart,
                                       CycleCourant.ListOfLinks[CycleCourant.ListOfLinks.Count - 1].Fin,
-                                      (float)-3);
+                                      -3);
                     foreach (Link linkcourant in ListOfLinks)
                     {
                         if (Potential.LooksLike(linkcourant) && CycleCourant.ListOfLinks.Count > 1)
