@@ -273,7 +273,6 @@ namespace MoneyBack
                 //Colone ID
                 DataColumn c = new DataColumn();
                 DataColumn[] key = new DataColumn[1];
-                c = new DataColumn();
                 c.DataType = System.Type.GetType("System.Int32");
                 c.AllowDBNull = false;
                 c.Caption = "ID";
@@ -324,7 +323,7 @@ namespace MoneyBack
                     c.Caption = p.Prenom + " " + p.Nom;
                     // Person columns are named by Id so that renaming a person does not break
                     // saved rows. The caption holds the display name.
-                    c.ColumnName = p.Id.ToString();
+                    c.ColumnName = p.Id;
                     table.Columns.Add(c);
 
                 }
@@ -878,7 +877,6 @@ namespace MoneyBack
                 //Colone ID
                 DataColumn c = new DataColumn();
                 DataColumn[] key = new DataColumn[1];
-                c = new DataColumn();
                 c.DataType = System.Type.GetType("System.Int32");
                 c.AllowDBNull = false;
                 c.Caption = "ID";
@@ -928,7 +926,7 @@ namespace MoneyBack
                     c.DataType = System.Type.GetType("System.Single");
                     c.AllowDBNull = true;
                     c.Caption = p.GetCompleteName();
-                    c.ColumnName = p.Id.ToString();
+                    c.ColumnName = p.Id;
                     table.Columns.Add(c);
 
                 }
@@ -1064,7 +1062,6 @@ namespace MoneyBack
         {
             DataColumn c = new DataColumn();
             DataColumn[] key = new DataColumn[1];
-            c = new DataColumn();
             c.DataType = System.Type.GetType("System.Int32");
             c.AutoIncrement = true;
             c.AllowDBNull = false;
@@ -1286,16 +1283,14 @@ namespace MoneyBack
         /// <summary>
         /// Evenement - ckbPayeur: changement du payeur
         /// </summary>
-        private void ckbPayeur_ItemCheck(object sender, EventArgs e)
+        private void ckbPayeur_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Keeps the payer single-choice by unchecking the previously checked item when another
             // is checked. CheckedItems still shows the old state during ItemCheck.
             if (ckbPayeur.CheckedItems.Count > 0)
             {
-                string fd = (string)ckbPayeur.CheckedItems[0];
-                string ptrCurrentCBox = ((ItemCheckEventArgs)e).CurrentValue.ToString();
-                int indexOfPrevious = ckbPayeur.Items.IndexOf(fd);
-                int indexOfNewValue = (((ItemCheckEventArgs)e).Index);
+                int indexOfPrevious = ckbPayeur.Items.IndexOf(ckbPayeur.CheckedItems[0]);
+                int indexOfNewValue = e.Index;
 
 
                 if (indexOfPrevious != indexOfNewValue)
@@ -1689,7 +1684,7 @@ namespace MoneyBack
                     xlWorksheet.Cells[row, 5] = Math.Round((float)ListBilan.Rows.Find(ListPersons[li].Id)["TotAv"],2).ToString()+ " €";
                     // The balance comes from the optimizer node found by full name, the same
                     // lookup as the per-person summary.
-                    xlWorksheet.Cells[row, 6] = Math.Round((float)Optimizer2000.ListOfNode.Find(new Node(ListPersons[li].GetCompleteName(), 0)).Valeur,2).ToString()+ " €";
+                    xlWorksheet.Cells[row, 6] = Math.Round(Optimizer2000.ListOfNode.Find(new Node(ListPersons[li].GetCompleteName(), 0)).Valeur,2).ToString()+ " €";
 
                     row++;
                 }
@@ -1796,7 +1791,6 @@ namespace MoneyBack
             DataColumn[] key = new DataColumn[1];
             DataColumn c = new DataColumn();
 
-            c = new DataColumn();
             c.DataType = System.Type.GetType("System.String");
             c.AllowDBNull = false;
             c.Caption = "X";
@@ -2125,7 +2119,7 @@ namespace MoneyBack
                     Text += "\\b0 Total Avanc\\'e9 : \\cf3\\b " + Math.Round((float)this.ListBilan.Rows.Find(p.Id)["TotAv"], 2) + " \\'80\\cf5\\b0\\par";
                     // The balance comes from the optimizer node found by full name, so it exists
                     // only if the optimizer created a node for this name.
-                    Text += "\\cf0 Balance : \\cf3\\b " + Math.Round((float)Optimizer2000.ListOfNode.Find(new Node(p.GetCompleteName(), 0)).Valeur, 2) + " \\'80\\cf0\\b0\\par";
+                    Text += "\\cf0 Balance : \\cf3\\b " + Math.Round(Optimizer2000.ListOfNode.Find(new Node(p.GetCompleteName(), 0)).Valeur, 2) + " \\'80\\cf0\\b0\\par";
                 }
 
 
@@ -2163,7 +2157,7 @@ namespace MoneyBack
         }
 
         /// <summary>
-        /// Get anxkler path
+        /// Lit dans Config.xml le dossier des cahiers
         /// </summary>
         private void GetDataFromConfigFile()
         {
